@@ -17,6 +17,7 @@ namespace HydroServer
         }
         public void FillTable()
         {
+            sitePopulate.DoItNow("");
         }
         [WebMethod]
         public void populateSitesTable()
@@ -37,7 +38,7 @@ namespace HydroServer
         {
             populateVarsVocTables(site);
         }
-        [WebMethod]
+        [WebMethod(MessageName = "populateVarsVocTablesForSite")]
         public void populateVarsVocTables(string inputsite)
         {
             varVocPopulate.DoItNow(inputsite);

@@ -419,7 +419,13 @@ namespace HydroServer
         [WebMethod(Description = "Get all sample types.")]
         public string[] GetAllSampleTypes()
         {
-            return new string[1];
+            DataTable terms = queryMSSQL("SELECT Term FROM SampleTypeCV ORDER BY Term", "SampleTypeCV");
+            string[] sampleTypes = new string[terms.Rows.Count];
+            for (int i = 0; i < terms.Rows.Count; i++)
+            {
+                sampleTypes[i] = terms.Rows[i]["Term"].ToString();
+            }
+            return sampleTypes;
         }
        #endregion
 
