@@ -15,10 +15,6 @@ namespace HydroServer.Tests
     {
         readonly HydroServer service = new HydroServer();
 
-        public RulesTests(DatabaseFixture database)
-        {
-        }
-
         static void AssertFault(string code, Action call)
         {
             SoapException fault = Assert.Throws<SoapException>(call);
