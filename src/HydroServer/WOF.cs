@@ -9,7 +9,7 @@ using waterOneFlow;
 namespace HydroServer
 {
     /// <summary>
-    /// Data access of the WaterOneFlow calls: reads the sites, variables, series and values from the database.
+    /// Data access of the web methods: reads the sites, variables, series and values from the database.
     /// </summary>
     static class WOF
     {
