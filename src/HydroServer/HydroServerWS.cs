@@ -114,6 +114,7 @@ namespace HydroServer
         /// <param name="startDate">The beginning date for which data values are retrieved.  Format: 2000-01-01.</param>
         /// <param name="endDate">The ending date for which data values are retrieved.   Format: 2001-01-01.</param>
         /// <param name="authToken">Authentication token is not used by default..</param>
+        [WebMethod]
         public TimeSeriesResponse GetValues(string siteCode, string varCode,
                                       string startDate, string endDate, string authToken)
         {
@@ -124,7 +125,7 @@ namespace HydroServer
             #region authtoken evaluation
             if (authToken == "")
             {
-                if (!Int32.TryParse(varCode.Split(':')[1], out res))
+                if (varCode.Split(':').Length < 2 || !Int32.TryParse(varCode.Split(':')[1], out res))
                 {
                     ErrorHandler(103, "VariableID not recognized");
                     val = new TimeSeriesResponse();

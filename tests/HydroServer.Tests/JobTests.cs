@@ -41,6 +41,7 @@ namespace HydroServer.Tests
             Assert.Contains("populateVarsVocTablesSoapIn", messages);
             Assert.Contains("populateVarsVocTablesForSiteSoapIn", messages);
             Assert.Contains("GetSiteInfoSoapIn", messages);
+            Assert.Contains("GetValuesSoapIn", messages);
         }
 
         [Fact]
