@@ -15,10 +15,10 @@ namespace HydroServer
         {
             DataView catalog = new DataView(WOF.GetSeriesCatalog(site).SeriesCatalog);
 
-            wrapperSingleton_varVoc.CollegalVariablesEx = catalog.ToTable("Variables", true,
+            wrapperSingleton_varVoc.ActiveVariables = catalog.ToTable("Variables", true,
                 "VariableID", "VariableCode", "VariableName", "VariableUnitsName", "SampleMedium", "ValueType", "GeneralCategory");
             wrapperSingleton_varVoc.Active.Clear();
-            foreach (DataRow row in wrapperSingleton_varVoc.CollegalVariablesEx.Rows)
+            foreach (DataRow row in wrapperSingleton_varVoc.ActiveVariables.Rows)
             {
                 wrapperSingleton_varVoc.Active.Add(Convert.ToDouble(row["VariableID"]));
                 if (HydroServer.queryMSSQL("SELECT VariableID FROM Variables WHERE VariableID = @p0", "Variables", row["VariableID"]).Rows.Count == 0)

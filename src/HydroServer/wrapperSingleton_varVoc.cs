@@ -9,7 +9,7 @@ namespace HydroServer
         private static volatile wrapperSingleton_varVoc instance = null;
         private static object padlock = new Object();
 
-        private static DataTable collegalVariablesEx;
+        private static DataTable activeVariables;
 
         private static DataTable activeMethods;
         private static DataTable methodsForDB;
@@ -32,10 +32,10 @@ namespace HydroServer
             set { methodsForDB = value; }
         }
 
-        public static DataTable CollegalVariablesEx
+        public static DataTable ActiveVariables
         {
-            get { return collegalVariablesEx; }
-            set { collegalVariablesEx = value; }
+            get { return activeVariables; }
+            set { activeVariables = value; }
         }
 
 
