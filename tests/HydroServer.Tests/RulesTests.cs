@@ -8,7 +8,7 @@ using Xunit;
 namespace HydroServer.Tests
 {
     /// <summary>
-    /// The rules and error paths the jobs rest on.
+    /// The rules and error paths the calls of the service rest on.
     /// </summary>
     [Collection("database")]
     public class RulesTests
@@ -67,7 +67,7 @@ namespace HydroServer.Tests
         [Fact]
         public void TheNetworkPrefixOfACodeIsStripped()
         {
-            Assert.Equal(new[] { "T1", "T3" }, JobTests.Codes(service.GetSites("HS:T1,HS:T3", "")));
+            Assert.Equal(new[] { "T1", "T3" }, ServiceCallTests.Codes(service.GetSites("HS:T1,HS:T3", "")));
             Assert.Equal(new[] { 1.5, 2.5, 3.5 }, Values(service.GetValues("HS:T1", "HS:9101", "", "", "")));
         }
 

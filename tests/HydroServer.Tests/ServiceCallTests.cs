@@ -9,15 +9,15 @@ using Xunit;
 namespace HydroServer.Tests
 {
     /// <summary>
-    /// One test a job of the service, called on the service class as the ASMX host calls it.
+    /// One test a call of the service, called on the service class as the ASMX host calls it.
     /// </summary>
     [Collection("database")]
-    public class JobTests
+    public class ServiceCallTests
     {
         readonly DatabaseFixture database;
         readonly HydroServer service = new HydroServer();
 
-        public JobTests(DatabaseFixture database)
+        public ServiceCallTests(DatabaseFixture database)
         {
             this.database = database;
         }
